@@ -133,13 +133,13 @@ namespace Telerik.WebControls
         internal string ToJsString()
         {
             StringBuilder sb = new StringBuilder();
-            bool isFirst = false;
+            bool needsComma = false;
             RadDockingZone zone = null;
 
             sb.Append("[");
             for (int index = 0; index < this.Count; index++)
             {
-                if (isFirst)
+                if (needsComma)
                 {
                     sb.Append(",");
                 }
@@ -148,7 +148,7 @@ namespace Telerik.WebControls
                 if (zone != null)
                 {
                     sb.Append(zone.ToJsString());
-                    isFirst = true;
+                    needsComma = true;
                 }
             }
             sb.Append("]");
