@@ -38,10 +38,7 @@ namespace Telerik.WebControls
 				designTimeHtml = GetErrorDesignTimeHtml(ex);
 			}
 
-			string pageOutput = @"<div id='{0}' style='{1};width:{2};height:{3};'>{4}</div>";
-			pageOutput = string.Format(pageOutput, obj.ClientID, obj.Style.Value, obj.Width, obj.Height, designTimeHtml);
-			designTimeHtml = pageOutput;
-			return designTimeHtml;
+			return string.Format(@"<div id='{0}' style='{1};width:{2};height:{3};'>{4}</div>", obj.ClientID, obj.Style.Value, obj.Width, obj.Height, designTimeHtml);
 		}
 
 		/// <summary>

@@ -42,23 +42,20 @@ namespace Telerik.WebControls.Ide.Common.RadDock
 
 		internal static string GetProjectFolder(IServiceProvider provider)
 		{
-			DteServices _Services; 
-			_Services=new DteServices(provider);
-			return _Services.GetActiveProjectFullPath();
+			DteServices services=new DteServices(provider);
+			return services.GetActiveProjectFullPath();
 		}
 
 		internal static string GetProjectVirtualFolder(IServiceProvider provider)
 		{
 			if(provider!=null)
 			{
-				DteServices _Services; 
-				_Services=new DteServices(provider);
-				_Services.GetActiveProjectProperties();
-				object _BrowseProperty=null;
-				_BrowseProperty=_Services.GetProjectPropertyByName("BrowseURL");
-				if(_BrowseProperty!=null)
+				DteServices services=new DteServices(provider);
+				services.GetActiveProjectProperties();
+				object browseProperty=services.GetProjectPropertyByName("BrowseURL");
+				if(browseProperty!=null)
 				{
-					return _Services.GetProjectPropertyValue(_BrowseProperty) as string;
+					return services.GetProjectPropertyValue(browseProperty) as string;
 				}
 
 			}
